@@ -17,7 +17,7 @@ public class LevelSelection_Script : MonoBehaviour
 
     private void Start()
     {
-        if (ChangeScene.Num == "0")
+        if (Admanager.Instance.Num == "0")
             this.GiftButton.SetActive(true);
         // Starts with every unlocked button hidden. Update turns them back on from saved progress.
         for (int index = 0; index < this.UnLockedButton.Length; ++index)

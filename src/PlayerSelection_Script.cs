@@ -199,7 +199,7 @@ public class PlayerSelection_Script : MonoBehaviour
 				{
 					levelSelection.SetActive(true);
 					base.gameObject.SetActive(false);
-					if (ChangeScene.Num == "2")
+					if (Admanager.Instance.Num == "2")
 						{
 							VideoADLevel.SetActive(true);
 							print("关卡界面");
