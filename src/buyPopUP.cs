@@ -14,6 +14,14 @@ public class buyPopUP : MonoBehaviour
     }
 
     /// <summary>
+    /// Shows the price that PlayerSelection_Script set in BIKECost before opening this popup.
+    /// </summary>
+    void OnEnable()
+    {
+        dogPriceText.text = "价值: " + BIKECost + " 金币";
+    }
+
+    /// <summary>
     /// Called with a button name; only "Yes" and "No" do anything, and any other name is ignored.
     /// </summary>
     public void BtnController(string btnName)

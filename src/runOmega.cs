@@ -7,7 +7,7 @@ public class runOmega : MonoBehaviour {
 	float distance;
 
 	/// <summary>
-	/// Static; another script sets it to start the run, and reaching dpoint clears it.
+	/// Static; a Player entering the omega's trigger starts the run, and reaching dpoint clears it.
 	/// </summary>
 	public static bool isRun;
 	public GameObject [] Children;
@@ -18,6 +18,12 @@ public class runOmega : MonoBehaviour {
 		isRun = false;
 	}
 	
+	void OnTriggerEnter(Collider c){
+		if(c.transform.tag == "Player"){
+			isRun = true;
+		}
+	}
+
 	// Update is called once per frame
 	void Update () {
 
