@@ -20,7 +20,7 @@ public abstract class World
 		Admanager.LevelNum = 0;
 		PlayerSelection_Script.Z = PlayerSelection_Script.BIKEIndex = 0;
 		JoystickEvent.joyStickPressed = false;
-		GuiController.gameOver = GuiController.missionComplete = GuiController.findkutta = false;
+		LevelSelection_Script.loadedLevelName = null;
 	}
 
 	protected static GameObject Obj(string name, bool active = true, string tag = "Untagged", float x = 0, float z = 0)
@@ -36,4 +36,14 @@ public abstract class World
 	protected static GameObject[] Many(string name, int count = 12) => Enumerable.Range(0, count).Select(i => Obj(name + (i + 1), x: i)).ToArray();
 
 	protected static void Run(float seconds) => Host.Run(seconds);
+
+	/// <summary>Runs frames, sending the trigger message each frame, as the physics engine would during a stay.</summary>
+	protected static void Stay(GameObject receiver, Component other, float seconds, System.Func<bool> until = null)
+	{
+		for (float t = 0; t < seconds && (until == null || !until()); t += 0.05f)
+		{
+			receiver.SendMessage("OnTriggerStay", other);
+			Host.Frame(0.05f);
+		}
+	}
 }
