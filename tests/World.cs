@@ -21,6 +21,7 @@ public abstract class World
 		PlayerSelection_Script.Z = PlayerSelection_Script.BIKEIndex = 0;
 		JoystickEvent.joyStickPressed = false;
 		LevelSelection_Script.loadedLevelName = null;
+		GuiController.gameOver = GuiController.missionComplete = false;
 	}
 
 	protected static GameObject Obj(string name, bool active = true, string tag = "Untagged", float x = 0, float z = 0)

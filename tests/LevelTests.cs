@@ -1,0 +1,236 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.AI;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>The levels' own scripts, each laid out as its level holds it.</summary>
+public class LevelTests : World
+{
+	/// <summary>The Canvas and the player tagged "Player", with its Animation and collider.</summary>
+	static GameObject Player(float x = 0, float z = 0)
+	{
+		Add<GuiController>("Canvas");
+		GameObject player = Obj("Player", tag: "Player", x: x, z: z);
+		player.AddComponent<Animation>();
+		player.AddComponent<BoxCollider>();
+		return player;
+	}
+
+	/// <summary>An animal with its Animation, sound (off until it dies) and collider.</summary>
+	static GameObject Animal(string name, float x = 0, float z = 0)
+	{
+		GameObject animal = Obj(name, tag: "Enemy", x: x, z: z);
+		animal.AddComponent<Animation>();
+		animal.AddComponent<AudioSource>().enabled = false;
+		animal.AddComponent<BoxCollider>();
+		return animal;
+	}
+
+	static EnemyAI Patrol(GameObject animal, params Transform[] points)
+	{
+		animal.AddComponent<NavMeshAgent>();
+		var ai = animal.AddComponent<EnemyAI>();
+		ai.target = points;
+		return ai;
+	}
+
+	static bool Playing(GameObject o, string clip) => o.GetComponent<Animation>().IsPlaying(clip);
+
+	[Fact]
+	public void G5_TheRabbitHuntKillsEatsAndEndsAtTheCube()
+	{
+		PlayerPrefs.SetInt("SelectLevel", 7);
+		GameObject player = Player();
+		var hunt = player.AddComponent<AttackRabbit>();
+		hunt.camFront = Obj("RabbitCamera", false);
+		hunt.rabit = Obj("RabbitShown", false);
+		hunt.cube = Animal("Cube");
+		hunt.cube.SetActive(false);
+		hunt.deadRabbit = Many("DeadRabbit", 2);
+		GameObject rabbit = Animal("Rabbit");
+		Patrol(rabbit, Obj("Point", z: 10).transform);
+		Run(1);
+		Assert.True(Playing(rabbit, "run") && rabbit.transform.position.z > 3);
+		player.SendMessage("OnTriggerEnter", rabbit.GetComponent<Collider>());
+		Assert.True(Playing(rabbit, "death") && rabbit.GetComponent<AudioSource>().enabled);
+		Assert.False(rabbit.GetComponent<EnemyAI>().enabled || rabbit.GetComponent<NavMeshAgent>().enabled);
+		Stay(player, rabbit.GetComponent<Collider>(), 3);
+		Assert.True(Playing(player, "Eating") && hunt.camFront.activeSelf);
+		Assert.False(AttackRabbit.camActive);
+		Run(2);
+		Assert.False(rabbit.activeSelf || hunt.camFront.activeSelf);
+		Assert.True(hunt.rabit.activeSelf && hunt.cube.activeSelf);
+		player.SendMessage("OnTriggerEnter", hunt.cube.GetComponent<Collider>());
+		Assert.True(hunt.deadRabbit.All(r => r.activeSelf));
+		Run(2.9f);
+		Assert.False(GuiController.missionComplete);
+		Run(0.2f);
+		Assert.True(GuiController.missionComplete);
+	}
+
+	[Fact]
+	public void G6_TheStagKeepsToTheTerrainDiesToAnAttackJumpAndPacesBetweenTwoTargets()
+	{
+		GameObject player = Player(z: 50);
+		player.AddComponent<AttackRabbit>().deadRabbit = new GameObject[0];
+		Add<Terrain>("Terrain").transform.position = new Vector3(0, 2, 0);
+		GameObject stag = Animal("STAG");
+		Patrol(stag, Obj("Point", z: 10).transform);
+		stag.AddComponent<destinationPoint>().destination = Obj("Destination", z: -40);
+		Run(0.5f);
+		Assert.Equal(2, stag.transform.position.y);
+		player.GetComponent<Animation>().Play("Attack Jump");
+		Stay(player, stag.GetComponent<Collider>(), 0.1f);
+		Assert.True(Playing(stag, "death") && Playing(player, "Eating") && stag.GetComponent<AudioSource>().enabled);
+		Run(5.1f);
+		Assert.False(stag.activeSelf);
+		Run(1);
+		Assert.True(GuiController.missionComplete);
+		var pacer = Add<stagmove>("Stag");
+		pacer.target1 = Obj("Target1", x: 2);
+		pacer.target2 = Obj("Target2", x: -2);
+		Run(1.1f);
+		Assert.True(pacer.t2 && pacer.transform.position.x < 2);
+		Run(2);
+		Assert.True(pacer.t1);
+	}
+
+	[Fact]
+	public void DestinationPoint_TheStagRunsOnlyWithThePlayerWithin15AndEndsTheGameAtItsDestination()
+	{
+		GameObject player = Player(z: 20);
+		Add<Terrain>("Terrain");
+		GameObject stag = Animal("STAG");
+		EnemyAI ai = Patrol(stag, Obj("Point").transform);
+		var run = stag.AddComponent<destinationPoint>();
+		run.destination = Obj("Destination", x: -8);
+		run.speed = 5;
+		Run(1);
+		Assert.True(ai.enabled);
+		Assert.Equal(0, stag.transform.position.x);
+		player.transform.position = new Vector3(0, 0, 10);
+		Run(1);
+		Assert.False(ai.enabled || stag.GetComponent<NavMeshAgent>().enabled);
+		Assert.True(Playing(stag, "run") && stag.transform.position.x < -2);
+		Assert.False(GuiController.gameOver);
+		Run(2);
+		Assert.True(GuiController.gameOver);
+	}
+
+	[Fact]
+	public void G7_PatrolsWalkTheirTargets()
+	{
+		GameObject lion = Animal("LION");
+		Patrol(lion, Obj("Stop", z: 2).transform, Obj("End", z: 10).transform);
+		var omega = Add<omegaWalking>("Omega");
+		GameObject[] square = { Obj("T1", z: 5), Obj("T2", x: 5, z: 5), Obj("T3", x: 5), Obj("T4") };
+		(omega.target1, omega.target2, omega.target3, omega.target4) = (square[0], square[1], square[2], square[3]);
+		var walker = Add<Walking_People>("Human");
+		walker.gameObject.AddComponent<Animator>();
+		(walker.target1, walker.target2) = (Obj("A", x: 3).transform, Obj("B", x: -3).transform);
+		GameObject elephant = Animal("Elephant");
+		GameObject other = Animal("ELEPHANT1", z: 20);
+		elephant.AddComponent<elephantFinght>().otherElephant = other;
+		var wolf = Add<wolfWalk>("Wolf");
+		wolf.gameObject.AddComponent<Animation>();
+		var badGuy = Add<moving_bad_guy>("BadGuy");
+		badGuy.points = new[] { Obj("P1", x: 1).transform, Obj("P2", x: 7).transform };
+		Run(1);
+		Assert.True(Playing(lion, "roar") && Playing(elephant, "walk") && Playing(wolf.gameObject, "Walk"));
+		Assert.True(walker.GetComponent<Animator>().GetBool("IDleWalk"));
+		Assert.Equal(new Vector3(7, 0, 0), badGuy.transform.position);
+		Assert.Equal(1, elephant.transform.position.z, 1);
+		Run(2.5f);
+		Assert.True(Playing(lion, "walk"));
+		Run(1);
+		Assert.True(lion.transform.position.z > 3);
+		Assert.InRange(wolf.transform.position.x, 2.1f, 2.3f);
+		float[] closest = { 99, 99, 99, 99 };
+		float west = 0, east = 0;
+		for (int i = 0; i < 200; i++)
+		{
+			Host.Frame(0.05f);
+			for (int t = 0; t < 4; t++) closest[t] = System.Math.Min(closest[t], Vector3.Distance(omega.transform.position, square[t].transform.position));
+			west = System.Math.Min(west, walker.transform.position.x);
+			east = System.Math.Max(east, walker.transform.position.x);
+		}
+		Assert.All(closest, d => Assert.True(d < 1.1f));
+		Assert.True(west < -2 && east > 2);
+		elephant.SendMessage("OnTriggerEnter", other.GetComponent<Collider>());
+		Vector3 stopped = elephant.transform.position;
+		Run(1);
+		Assert.True(Playing(elephant, "TuskComboAttack") && Playing(other, "TuskComboAttack"));
+		Assert.Equal(stopped, elephant.transform.position);
+	}
+
+	/// <summary>An enemy wolf that fights the player, with its power bar and the player's.</summary>
+	static wolfsFight Fight(string name, GameObject player, float followZ)
+	{
+		GameObject enemy = Animal(name);
+		enemy.GetComponent<AudioSource>().enabled = true;
+		enemy.AddComponent<NavMeshAgent>().stoppingDistance = 2;
+		var fight = enemy.AddComponent<wolfsFight>();
+		fight.player = player;
+		fight.followPoint = Obj("FollowPoint", z: followZ);
+		fight.AlphaPower = Obj("AlphaPower");
+		fight.objectRectTransform = Obj("PlayerPower").AddComponent<RectTransform>();
+		fight.objectRectTransform.sizeDelta = new Vector2(100, 20);
+		fight.audioClip = new[] { new AudioClip(), new AudioClip(), new AudioClip() };
+		return fight;
+	}
+
+	static void Hit(wolfsFight fight, GameObject attacker)
+	{
+		attacker.GetComponent<Animation>().Play("Attack Jump");
+		fight.gameObject.SendMessage("OnTriggerStay", fight.player.GetComponent<Collider>());
+		Run(1.1f);
+	}
+
+	[Fact]
+	public void G8_TheWolfFightChasesAttacksAndEndsWhenTheEnemysPowerRunsOut()
+	{
+		GameObject player = Player();
+		wolfsFight fight = Fight("Alpha", player, 30);
+		var alpha = Animal("AlphaWolf", x: 20).AddComponent<AlphaWolfsAttack>();
+		alpha.player = player;
+		Run(1);
+		Assert.True(Playing(fight.gameObject, "Run") && fight.transform.position.z > 2);
+		Assert.False(alpha.isAttack);
+		alpha.transform.position = new Vector3(4, 0, 0);
+		Run(0.1f);
+		Assert.True(alpha.isAttack);
+		Assert.True(Playing(alpha.gameObject, "Attack") || Playing(alpha.gameObject, "Attack Jump"));
+		fight.gameObject.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
+		for (int hit = 1; hit <= 4; hit++) Hit(fight, player);
+		Assert.Equal(1 - 4 * 0.3f, fight.AlphaPower.transform.localScale.x, 3);
+		Assert.False(GuiController.missionComplete);
+		Hit(fight, player);
+		Assert.True(GuiController.missionComplete);
+		Assert.False(fight.enabled);
+	}
+
+	[Fact]
+	public void WolfsFight_TheSeventhHitOnThePlayerKillsItAndTheLionTakesTenAHit()
+	{
+		GameObject player = Player();
+		wolfsFight fight = Fight("Alpha", player, 0);
+		Run(0.1f);
+		for (int hit = 1; hit <= 6; hit++) Hit(fight, fight.gameObject);
+		Assert.Equal(10, fight.objectRectTransform.sizeDelta.x, 3);
+		Assert.False(GuiController.gameOver);
+		Hit(fight, fight.gameObject);
+		Assert.True(GuiController.gameOver);
+		Assert.Equal("You die..!", GuiController.strGameOverReason);
+		Assert.True(Playing(player, "Death01"));
+		Host.Reset();
+		player = Player();
+		wolfsFight lion = Fight("LION", player, 30);
+		Run(0.1f);
+		for (int hit = 1; hit <= 9; hit++) Hit(lion, player);
+		Assert.Equal(1 - 9 * 0.17f, lion.AlphaPower.transform.localScale.x, 3);
+		Assert.False(GuiController.missionComplete);
+		Hit(lion, player);
+		Assert.True(GuiController.missionComplete);
+	}
+}
