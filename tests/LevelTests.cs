@@ -233,4 +233,135 @@ public class LevelTests : World
 		Hit(lion, player);
 		Assert.True(GuiController.missionComplete);
 	}
+
+	[Fact]
+	public void G9_TheLionTalksThenFollowsThePlayerAndEndsTheMissionAtTheElephant()
+	{
+		GameObject player = Player(z: 20);
+		GameObject lion = Animal("LION");
+		lion.GetComponent<AudioSource>().enabled = true;
+		GameObject elephant1 = Animal("ELEPHANT1", z: 100);
+		elephant1.tag = "Untagged";
+		var talk = Add<lionfollow>("LionTrigger");
+		(talk.Player, talk.Lion, talk.control, talk.jumpBtn) = (player, lion, Obj("Control"), Obj("JumpButton"));
+		talk.ConPanel = Obj("ConPanel", false);
+		talk.ConDialog = Many("Dialog", 4);
+		var follow = lion.AddComponent<lionFollowWolf>();
+		(follow.Player, follow.elephant1, follow.elephant) = (player, elephant1, Animal("Elephant", z: 105));
+		follow.cam = Obj("ElephantCamera", false);
+		Host.Frame(0.05f);
+		talk.gameObject.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
+		Assert.True(talk.ConPanel.activeSelf);
+		Assert.Equal("1000", string.Concat(talk.ConDialog.Select(d => d.activeSelf ? 1 : 0)));
+		Assert.False(talk.control.activeSelf || talk.jumpBtn.activeSelf);
+		Run(2.1f);
+		Assert.Equal("0100", string.Concat(talk.ConDialog.Select(d => d.activeSelf ? 1 : 0)));
+		Assert.Equal(0, lion.transform.position.z);
+		Run(6);
+		Assert.True(lionfollow.isFollow && talk.control.activeSelf && talk.jumpBtn.activeSelf);
+		Assert.False(talk.ConPanel.activeSelf);
+		Assert.Equal(("Untagged", "Enemy"), (lion.tag, elephant1.tag));
+		Run(0.5f);
+		Assert.True(Playing(lion, "Run") && lion.transform.position.z > 3);
+		player.transform.position = new Vector3(0, 0, 92);
+		Run(15);
+		Assert.True(GuiController.missionComplete && Playing(elephant1, "idleEat") && Playing(lion, "roar"));
+	}
+
+	[Fact]
+	public void G10_TheOmegaRunsItsChildFollowsAndTheCubMustKeepUp()
+	{
+		GameObject player = Player(z: 25);
+		Obj("GOAT");
+		GameObject omega = Animal("Omega");
+		var run = omega.AddComponent<runOmega>();
+		run.dpoint = Obj("Point", z: 30);
+		GameObject child = Obj("Child", x: 2);
+		child.AddComponent<followOmega>().Omega = omega;
+		GameObject cub = Animal("Cub", z: 24);
+		foreach (GameObject walker in new[] { child, cub })
+		{
+			var walk = walker.AddComponent<omegaWalking>();
+			walk.target1 = walk.target2 = walk.target3 = walk.target4 = Obj("Here", x: walker.transform.position.x, z: walker.transform.position.z);
+		}
+		var cubFollow = cub.AddComponent<followtheAlpha>();
+		(cubFollow.player, cubFollow.point, cubFollow.omega) = (player, run.dpoint, omega);
+		cubFollow.msg = Add<Text>("Message", false);
+		Run(1);
+		Assert.Equal(0, omega.transform.position.z);
+		omega.SendMessage("OnTriggerEnter", player.GetComponent<Collider>());
+		Run(1);
+		Assert.True(Playing(omega, "Run") && omega.transform.position.z > 4);
+		Assert.True(child.transform.position.z > 1);
+		Assert.False(child.GetComponent<omegaWalking>().enabled);
+		Run(6);
+		Assert.True(Playing(omega, "Idled"));
+		Assert.Equal(("Untagged", "Enemy"), (omega.tag, GameObject.Find("GOAT").tag));
+		Assert.True(cubFollow.isAlphaReached);
+		Assert.False(cubFollow.msg.gameObject.activeSelf);
+		player.transform.position = new Vector3(0, 0, 5);
+		Host.Frame(0.05f);
+		Assert.Equal("慢一点你的孩子跟不上你", cubFollow.msg.text);
+		Assert.True(cubFollow.msg.gameObject.activeSelf);
+		Assert.False(GuiController.gameOver);
+		player.transform.position = new Vector3(0, 0, -10);
+		Host.Frame(0.05f);
+		Assert.True(GuiController.gameOver);
+	}
+
+	[Fact]
+	public void G11_ACarSniffedAtTheBarrierLeavesAndTheQueueMovesUp()
+	{
+		Animal("Model_Badguy").AddComponent<EnemyAI>();
+		GameObject barrier = Obj("Barrier", tag: "b_move");
+		GameObject[] cars = Many("car", 3);
+		foreach (GameObject car in cars)
+		{
+			var mover = car.AddComponent<moving_car>();
+			(mover.axis, mover.b_axis, mover.angle) = ("z", "x", 60);
+		}
+		var sniffing = Add<SniffingCar>("b_cube");
+		sniffing.gameObject.AddComponent<AudioSource>();
+		sniffing.gameObject.AddComponent<BoxCollider>();
+		sniffing.enabled = false;
+		Run(1.1f);
+		Assert.Equal(new[] { 15f, 15f, 15f }, cars.Select(c => c.transform.position.z));
+		Stay(cars[0], sniffing.GetComponent<Collider>(), 8, () => cars[0].GetComponent<moving_car>().isCar1_Passed);
+		Assert.Equal(0, sniffing.counter);
+		Assert.False(sniffing.enabled);
+		Assert.True(sniffing.GetComponent<AudioSource>().isPlaying);
+		Run(1.1f);
+		Assert.Equal(60, barrier.transform.eulerAngles.x, 2);
+		Run(10);
+		Assert.True(cars[0].transform.position.z > 100);
+		Run(7);
+		Assert.False(cars[0].activeSelf);
+		cars[0].SetActive(true);
+		Stay(cars[0], Obj("d_cube").AddComponent<BoxCollider>(), 0.05f);
+		Run(1.1f);
+		Assert.Equal(0, barrier.transform.eulerAngles.x, 2);
+		Assert.Equal(new[] { 30f, 30f }, cars.Skip(1).Select(c => c.transform.position.z));
+	}
+
+	[Fact]
+	public void G12_TheSurvivorIsServedAfterTheStayAndTheNextShows()
+	{
+		GameObject player = Player();
+		var survivor = Add<AnimControllor>("Survivor");
+		survivor.gameObject.AddComponent<Animator>();
+		survivor.gameObject.AddComponent<AudioSource>();
+		survivor.gameObject.AddComponent<BoxCollider>();
+		survivor.nextServivor = Obj("NextSurvivor", false);
+		survivor.light = Obj("Light");
+		Stay(survivor.gameObject, player.GetComponent<Collider>(), 5);
+		Assert.Equal(22.5f, survivor.counter, 0);
+		survivor.gameObject.SendMessage("OnTriggerExit", player.GetComponent<Collider>());
+		Assert.Equal(0, survivor.counter);
+		Stay(survivor.gameObject, player.GetComponent<Collider>(), 20, () => survivor.tag == "served");
+		Assert.True(survivor.nextServivor.activeSelf && survivor.GetComponent<Animator>().GetBool("walk"));
+		Assert.False(survivor.light.activeSelf || survivor.GetComponent<BoxCollider>().enabled || survivor.GetComponent<AudioSource>().enabled);
+		Run(1.1f);
+		Assert.Equal(-1, survivor.transform.position.x, 3);
+		Assert.Equal(180, survivor.transform.eulerAngles.y, 2);
+	}
 }
