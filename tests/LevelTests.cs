@@ -364,4 +364,124 @@ public class LevelTests : World
 		Assert.Equal(-1, survivor.transform.position.x, 3);
 		Assert.Equal(180, survivor.transform.eulerAngles.y, 2);
 	}
+
+	[Fact]
+	public void G13_TriggersAndEffects()
+	{
+		Collider player = Player().GetComponent<Collider>(), other = Animal("Rabbit").GetComponent<Collider>();
+		var goal = Add<gameOver>("Goal");
+		goal.gameObject.SendMessage("OnTriggerEnter", other);
+		Assert.False(GuiController.missionComplete);
+		goal.gameObject.SendMessage("OnTriggerEnter", player);
+		Assert.True(GuiController.missionComplete);
+		var boat = Add<boatStop>("Boat");
+		Stay(boat.gameObject, player, 2);
+		Stay(boat.gameObject, other, 2);
+		Assert.Equal(9, boat.counter, 1);
+		var water = Add<waterSurfaceExit>("WaterSurface");
+		water.water = new[] { Obj("Water", false) };
+		water.gameObject.SendMessage("OnTriggerEnter", player);
+		Assert.True(water.water[0].activeSelf);
+		water.gameObject.SendMessage("OnTriggerExit", other);
+		Assert.True(water.water[0].activeSelf);
+		water.gameObject.SendMessage("OnTriggerExit", player);
+		Assert.False(water.water[0].activeSelf);
+		var hit = Add<star>("Star");
+		hit.cube = Obj("StarCube");
+		var alert = Add<AlertDisable>("Alert", false);
+		var blink = Add<blinging>("Blink");
+		var noise = Add<ChangeAudioVolume>("Noise");
+		noise.gameObject.AddComponent<AudioSource>();
+		var spinner = Add<Weapon_Rotation>("Weapon");
+		var sitter = Add<AnimatorControllers>("Sitter");
+		sitter.gameObject.AddComponent<Animator>();
+		Host.Frame(0.05f);
+		Assert.False(hit.cube.activeSelf);
+		hit.gameObject.SendMessage("OnCollisionEnter", new Collision());
+		alert.gameObject.SetActive(true);
+		Assert.True(hit.cube.activeSelf);
+		bool[] blinks = new bool[2];
+		var volumes = new System.Collections.Generic.HashSet<float>();
+		for (int i = 0; i < 40; i++)
+		{
+			Host.Frame(0.05f);
+			blinks[blink.gameObject.activeSelf ? 1 : 0] = true;
+			volumes.Add(noise.GetComponent<AudioSource>().volume);
+		}
+		Assert.False(hit.cube.activeSelf);
+		Assert.True(alert.gameObject.activeSelf && blinks[0] && blinks[1] && volumes.Count > 3);
+		Assert.All(volumes, v => Assert.InRange(v, 0f, 1f));
+		Assert.Equal(205, spinner.transform.eulerAngles.y, 1);
+		Assert.True(sitter.anim.GetBool("sit on stair"));
+		Run(2);
+		Assert.False(alert.gameObject.activeSelf);
+	}
+
+	static Touch Finger(int id, TouchPhase phase, float x, float y) => new Touch { fingerId = id, phase = phase, position = new Vector2(x, y) };
+
+	[Fact]
+	public void G14_TheCarDrivesTheWheelSteersAndTheFloaterRises()
+	{
+		var car = Add<CarControlScript>("Car");
+		car.gameObject.AddComponent<Rigidbody>();
+		var wheel = Add<Direction>("Wheel");
+		var floater = Add<Floater>("Floater");
+		floater.floatHeight = 2;
+		floater.transform.position = new Vector3(0, -1, 0);
+		floater.gameObject.AddComponent<Rigidbody>();
+		Host.SetTouches(Finger(0, TouchPhase.Stationary, 1000, 500));
+		Run(1);
+		Assert.Equal(20, car.transform.position.z, 0);
+		Assert.True(car.transform.position.x > 0 && floater.transform.position.y > -1);
+		// The wheel's centre is at (153, 153) on a 1080-pixel-high screen; the finger grabs it above and moves right.
+		Host.SetTouches(Finger(0, TouchPhase.Began, 153, 253));
+		Host.Frame(0.05f);
+		Host.SetTouches(Finger(0, TouchPhase.Stationary, 253, 153));
+		Host.Frame(0.05f);
+		Assert.Equal(-90f / 500, wheel.GetAngle(), 3);
+	}
+
+	[Fact]
+	public void Direction_OnlyTheGrabbingFingerSteersTheWheelIsClampedAndReturnsToCentre()
+	{
+		var wheel = Add<Direction>("Wheel");
+		wheel.maximumAngle = 60;
+		Host.SetTouches(Finger(1, TouchPhase.Began, 1000, 500));
+		Host.Frame(0.05f);
+		Host.SetTouches(Finger(1, TouchPhase.Moved, 253, 153));
+		Host.Frame(0.05f);
+		Assert.Equal(0, wheel.GetAngle());
+		Host.SetTouches(Finger(2, TouchPhase.Began, 153, 253), Finger(1, TouchPhase.Moved, 253, 153));
+		Host.Frame(0.05f);
+		Host.SetTouches(Finger(2, TouchPhase.Moved, 53, 153), Finger(1, TouchPhase.Moved, 253, 153));
+		Host.Frame(0.05f);
+		Assert.Equal(1, wheel.GetAngle(), 3);
+		Host.SetTouches(Finger(2, TouchPhase.Ended, 53, 153));
+		Host.Frame(0.05f);
+		Assert.Equal(1, wheel.GetAngle(), 3);
+		Host.SetTouches();
+		Run(0.1f);
+		Assert.Equal(40f / 60, wheel.GetAngle(), 3);
+		Run(0.3f);
+		Assert.Equal(0, wheel.GetAngle());
+	}
+
+	[Fact]
+	public void G15_TheCameraFliesThroughTheWaypointsInALoop()
+	{
+		GameObject route = Add<WaypointCam>("Route").gameObject;
+		Obj("P1", z: 60).transform.parent = route.transform;
+		Obj("P2", x: 60, z: 60).transform.parent = route.transform;
+		var cam = Add<FlyCam>("FlyCamera");
+		cam.transform.position = new Vector3(0, 0, -30);
+		cam.rotateSpeed = 3;
+		var reached = new System.Collections.Generic.List<string>();
+		for (int i = 0; i < 600 && reached.Count < 4; i++)
+		{
+			Host.Frame(0.05f);
+			foreach (Transform point in WaypointCam.waypoints)
+				if (Vector3.Distance(point.position, cam.transform.position) < 10 && (reached.Count == 0 || reached[^1] != point.name)) reached.Add(point.name);
+		}
+		Assert.Equal(new[] { "Route", "P1", "P2", "Route" }, reached);
+	}
 }
