@@ -316,14 +316,14 @@ public class MenuTests : World
 		Obj("BACK", x: -3, z: 10).AddComponent<BoxCollider>();
 		Obj("OneWay", x: 3, z: 10).AddComponent<BoxCollider>();
 		// 3 units right of the centre: 324 pixels on a 1080-pixel-high screen.
-		Host.SetMouse(new Vector3(960 + 324, 540));
+		Host.SetMouse(new Vector3(960 + 324, 540, 0));
 		Host.Key(KeyCode.Mouse0, false);
 		Host.Frame(0.05f);
 		Assert.Equal("OneWay", mode_Selection.mode_Name);
 		Assert.True(modes.LadingSpin.activeSelf);
 		Assert.False(modes.gameObject.activeSelf);
 		modes.gameObject.SetActive(true);
-		Host.SetMouse(new Vector3(960 - 324, 540));
+		Host.SetMouse(new Vector3(960 - 324, 540, 0));
 		Host.Key(KeyCode.Mouse0, true);
 		Host.Frame(0.05f);
 		Assert.True(modes.levelSelection.activeSelf);

@@ -26,7 +26,7 @@ namespace UnityEngine
 					&& Slab(ray.origin.z, ray.direction.z, c.z, half.z, ref near, ref far))
 				{
 					best = near;
-					hitInfo = new RaycastHit { collider = box, distance = near, point = ray.origin + ray.direction * near };
+					hitInfo = new RaycastHit { collider = box };
 				}
 			}
 			return hitInfo.collider != null;
@@ -51,8 +51,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
-		public float distance;
 	}
 
 	public class Collider : Component
