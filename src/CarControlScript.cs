@@ -27,14 +27,13 @@ public class CarControlScript : MonoBehaviour
 
 
             transform.Translate(counter, -touchDeltaPosition.y * speed, 0);
-            // Rises by speed per second while a finger holds still and falls otherwise. It has no
-            // floor, so a negative value moves the car the other way.
+            // Rises by speed per second while a finger holds still and falls back to zero otherwise.
             counter += speed * Time.deltaTime;
         }
         else
         {
             // stop the car
-            counter -= speed * Time.deltaTime;
+            counter = Mathf.Max(0, counter - speed * Time.deltaTime);
         }
 
 

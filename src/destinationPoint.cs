@@ -11,7 +11,7 @@ public class destinationPoint : MonoBehaviour {
     float dis;
     public float speed;
 
-    void onTriggerEnter(Collider col)
+    void OnTriggerEnter(Collider col)
     {
         Debug.Log("stop runing  " + col.name);
 

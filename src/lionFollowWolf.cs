@@ -36,18 +36,19 @@ public class lionFollowWolf : MonoBehaviour {
 			
 			}
 		}
-		// Beyond 10 units it runs at 10 units per second, so it catches up faster than it walks.
-		if(distance>= 10.0f && lionfollow.isFollow){
+		// Beyond 10 units it runs at 10 units per second, so it catches up faster than it walks;
+		// this too stops once the elephant leg begins.
+		if(distance>= 10.0f && lionfollow.isFollow && isMoveToElephant){
 				transform.GetComponent<Animation>().Play("Run");
 				var dirtolookat = (Player.transform.position - transform.position);
 				transform.rotation = Quaternion.Slerp(transform.rotation,Quaternion.LookRotation(dirtolookat),3*Time.deltaTime);
 				transform.position += transform.forward * 10 * Time.deltaTime;
 		}
-		// Within 15 units of elephant1 the lion turns to it and enables cam; it moves forward
-		// until within 10 units.
+		// Within 15 units of elephant1 the lion turns to it and enables cam until it arrives; it
+		// moves forward until within 10 units.
 		if(dist<15.0f){
 			isMoveToElephant = false;
-			cam.SetActive(true);
+			cam.SetActive(isLionReached);
 			if(isLionReached){
 				transform.GetComponent<Animation>().Play("walk");
 			}

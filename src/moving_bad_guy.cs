@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class moving_bad_guy : MonoBehaviour {
 	public Transform[] points;
+	int current;
 
 	// Use this for initialization
 	void Start () {
@@ -10,10 +11,13 @@ public class moving_bad_guy : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// All moves happen in one frame, so only the last point's position is kept.
-		for (int i=0;i<points.Length;i++) {
-			gameObject.transform.position= points[i].transform.position;
-
+		// Walks to the current point at 2 units per second, then on to the next, and back to the
+		// first after the last.
+		if (current<points.Length) {
+			gameObject.transform.position= Vector3.MoveTowards(gameObject.transform.position,points[current].transform.position,2*Time.deltaTime);
+			if (gameObject.transform.position==points[current].transform.position) {
+				current = (current+1)%points.Length;
+			}
 		}
 	}
 }

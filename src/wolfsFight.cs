@@ -73,6 +73,7 @@ public class wolfsFight : MonoBehaviour {
 				Debug.Log ("mission complete");
 				transform.GetComponent<BoxCollider> ().enabled = false;
 				transform.GetComponent<wolfsFight> ().enabled = false;
+				return;
 			}
 		}
 
@@ -102,7 +103,7 @@ public class wolfsFight : MonoBehaviour {
 		}
 		yield return new WaitForSeconds (2f);
 		isAlphaAttack = false;
-		if (!GuiController.gameOver) {
+		if (!GuiController.gameOver && !GuiController.missionComplete) {
 			transform.GetComponent<Animation> ().Play ("Idled");
 		}
 	}
@@ -158,12 +159,14 @@ public class wolfsFight : MonoBehaviour {
 		transform.GetComponent<Animation> ().Play ("Death01");
 	}
 	/// <summary>
-	/// Disabling the component is how both outcomes end, so the death animation plays in either
-	/// case.
+	/// Disabling the component is how both outcomes end, so the death animation plays only when
+	/// the enemy has lost.
 	/// </summary>
 	void OnDisable() {
-		transform.GetComponent<Animation> ().Stop ();
-		transform.GetComponent<Animation> ().Play ("Death01");
+		if (powerEnemy < 10) {
+			transform.GetComponent<Animation> ().Stop ();
+			transform.GetComponent<Animation> ().Play ("Death01");
+		}
 		Debug.Log ("ondisable");
 	}
 }

@@ -139,7 +139,7 @@ public class LevelTests : World
 		Run(1);
 		Assert.True(Playing(lion, "roar") && Playing(elephant, "walk") && Playing(wolf.gameObject, "Walk"));
 		Assert.True(walker.GetComponent<Animator>().GetBool("IDleWalk"));
-		Assert.Equal(new Vector3(7, 0, 0), badGuy.transform.position);
+		Assert.Equal(2, badGuy.transform.position.x, 3);
 		Assert.Equal(1, elephant.transform.position.z, 1);
 		Run(2.5f);
 		Assert.True(Playing(lion, "walk"));
@@ -205,9 +205,13 @@ public class LevelTests : World
 		for (int hit = 1; hit <= 4; hit++) Hit(fight, player);
 		Assert.Equal(1 - 4 * 0.3f, fight.AlphaPower.transform.localScale.x, 3);
 		Assert.False(GuiController.missionComplete);
+		fight.followPoint.transform.position = fight.transform.position;
+		Run(0.1f);
 		Hit(fight, player);
+		Run(1);
 		Assert.True(GuiController.missionComplete);
 		Assert.False(fight.enabled);
+		Assert.True(Playing(fight.gameObject, "Death01"));
 	}
 
 	[Fact]
@@ -223,6 +227,7 @@ public class LevelTests : World
 		Assert.True(GuiController.gameOver);
 		Assert.Equal("You die..!", GuiController.strGameOverReason);
 		Assert.True(Playing(player, "Death01"));
+		Assert.False(Playing(fight.gameObject, "Death01"));
 		Host.Reset();
 		player = Player();
 		wolfsFight lion = Fight("LION", player, 30);
@@ -264,8 +269,11 @@ public class LevelTests : World
 		Run(0.5f);
 		Assert.True(Playing(lion, "Run") && lion.transform.position.z > 3);
 		player.transform.position = new Vector3(0, 0, 92);
-		Run(15);
+		for (int i = 0; i < 400 && !follow.cam.activeSelf; i++) Host.Frame(0.05f);
+		player.transform.position = Vector3.zero;
+		Run(10);
 		Assert.True(GuiController.missionComplete && Playing(elephant1, "idleEat") && Playing(lion, "roar"));
+		Assert.False(follow.cam.activeSelf);
 	}
 
 	[Fact]
@@ -433,6 +441,12 @@ public class LevelTests : World
 		Run(1);
 		Assert.Equal(20, car.transform.position.z, 0);
 		Assert.True(car.transform.position.x > 0 && floater.transform.position.y > -1);
+		Host.SetTouches();
+		Run(3);
+		float x = car.transform.position.x;
+		Host.SetTouches(Finger(0, TouchPhase.Stationary, 1000, 500));
+		Host.Frame(0.05f);
+		Assert.Equal(x, car.transform.position.x, 3);
 		// The wheel's centre is at (153, 153) on a 1080-pixel-high screen; the finger grabs it above and moves right.
 		Host.SetTouches(Finger(0, TouchPhase.Began, 153, 253));
 		Host.Frame(0.05f);

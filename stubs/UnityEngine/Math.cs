@@ -137,6 +137,7 @@ namespace UnityEngine
 	{
 		public const float Deg2Rad = MathF.PI / 180, Rad2Deg = 180 / MathF.PI;
 		public static float Abs(float f) => MathF.Abs(f);
+		public static float Max(float a, float b) => MathF.Max(a, b);
 		public static bool Approximately(float a, float b) => MathF.Abs(a - b) < MathF.Max(1e-6f * MathF.Max(MathF.Abs(a), MathF.Abs(b)), 1e-5f);
 	}
 
