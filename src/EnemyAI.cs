@@ -18,11 +18,11 @@ public class EnemyAI : MonoBehaviour
 
     private void Start()
     {
-        if (base.gameObject.transform.name == "Rabbit")
-            base.transform.GetComponent<Animation>().Play("run");
+        if (gameObject.transform.name == "Rabbit")
+            transform.GetComponent<Animation>().Play("run");
         else
-            base.transform.GetComponent<Animation>().Play("walk");
-        base.gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
+            transform.GetComponent<Animation>().Play("walk");
+        gameObject.transform.localScale = new Vector3(1f, 1f, 1f);
     }
 
     private void OnEnable()
@@ -34,7 +34,7 @@ public class EnemyAI : MonoBehaviour
     private void Update()
     {
         // The agent is fetched in OnEnable. Without a NavMeshAgent on the object, nothing moves.
-        if (!((Object) this.agent != (Object) null))
+        if (this.agent == null)
             return;
         this.EnemiesBehaviour();
     }
@@ -45,7 +45,7 @@ public class EnemyAI : MonoBehaviour
         float magnitude = (this.target[this.indexes].position - this.transform.position).magnitude;
         this.agent.SetDestination(this.target[this.indexes].transform.position);
         this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.LookRotation(this.target[this.indexes].transform.position - this.transform.position), this.rotation * Time.deltaTime);
-        if ((double) magnitude >= 1.0)
+        if (magnitude >= 1f)
             return;
         // At the last point the index wraps to 0 at once, with no pause.
         if (this.indexes < this.target.Length - 1)

@@ -16,8 +16,8 @@ public class FlyCam : MonoBehaviour
         if (WaypointCam.waypoints.Length > 0)
         {
             // Target in camera-local space; it is used only for the arrival check below.
-            Vector3 localPosition = transform.InverseTransformPoint(new Vector3(WaypointCam.waypoints[currentWaypoint].position.x, WaypointCam.waypoints[currentWaypoint].position.y, WaypointCam.waypoints[currentWaypoint].position.z));
-            Vector3 target = new Vector3(WaypointCam.waypoints[currentWaypoint].position.x, WaypointCam.waypoints[currentWaypoint].position.y, WaypointCam.waypoints[currentWaypoint].position.z);
+            Vector3 localPosition = transform.InverseTransformPoint(WaypointCam.waypoints[currentWaypoint].position);
+            Vector3 target = WaypointCam.waypoints[currentWaypoint].position;
             Quaternion quaternion = Quaternion.LookRotation(target - transform.position);
             // Eases the turn rather than snapping to it. With rotateSpeed 1 at 60 fps, each frame
             // closes about 1/60 of the remaining angle.

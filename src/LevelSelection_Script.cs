@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -13,7 +12,6 @@ public class LevelSelection_Script : MonoBehaviour
     public GameObject loading;
     public GameObject Menu;
     public static string loadedLevelName;
-    private static Dictionary<string, int> an;
 
     private void Start()
     {

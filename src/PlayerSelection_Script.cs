@@ -62,7 +62,7 @@ public class PlayerSelection_Script : MonoBehaviour
 	{
 		// dogSelection is rebound to this object so popups can hide and restore this panel.
 		MyCamera.SetActive(true);
-		dogSelection = base.gameObject;
+		dogSelection = gameObject;
 		// With BIKEIndex at 0 the body is skipped and Update shows the first mesh instead.
 		if (BIKEIndex != 0)
 		{
@@ -198,7 +198,7 @@ public class PlayerSelection_Script : MonoBehaviour
 				if (PlayBtn.text == "开始")
 				{
 					levelSelection.SetActive(true);
-					base.gameObject.SetActive(false);
+					gameObject.SetActive(false);
 					if (Admanager.Instance.Num == "2")
 						{
 							VideoADLevel.SetActive(true);
@@ -243,7 +243,7 @@ public class PlayerSelection_Script : MonoBehaviour
 			}
 			case "Back":
 			{
-				base.gameObject.SetActive(false);
+				gameObject.SetActive(false);
 				mainmenu.SetActive(true);
 				camera1.SetActive(true);
 				MyCamera.SetActive(false);

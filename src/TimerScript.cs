@@ -34,7 +34,7 @@ public class TimerScript : MonoBehaviour
     {
         // Whole seconds since the scene loaded, shown as the counter.
         this.TimeCount = (int) Time.timeSinceLevelLoad;
-        this.ShowTimeText.text = this.TimeCount.ToString() + string.Empty;
+        this.ShowTimeText.text = this.TimeCount.ToString();
         // Once the limit is reached, the panel shows and time stops. timeSinceLevelLoad then no
         // longer advances.
         if (this.TimeCount < TimerScript.timeover)
