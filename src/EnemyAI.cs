@@ -14,7 +14,7 @@ public class EnemyAI : MonoBehaviour
     private int indexes;
     private GameObject hitTarget;
     private bool isStop;
-    private float rotation = 3f;
+    private float rotationSpeed = 3f;
 
     private void Start()
     {
@@ -44,7 +44,7 @@ public class EnemyAI : MonoBehaviour
         // Straight-line distance. Anything under 1 unit counts as reaching the point.
         float magnitude = (this.target[this.indexes].position - this.transform.position).magnitude;
         this.agent.SetDestination(this.target[this.indexes].transform.position);
-        this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.LookRotation(this.target[this.indexes].transform.position - this.transform.position), this.rotation * Time.deltaTime);
+        this.transform.rotation = Quaternion.Slerp(this.transform.rotation, Quaternion.LookRotation(this.target[this.indexes].transform.position - this.transform.position), this.rotationSpeed * Time.deltaTime);
         if (magnitude >= 1f)
             return;
         // At the last point the index wraps to 0 at once, with no pause.

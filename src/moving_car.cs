@@ -35,7 +35,7 @@ public class moving_car : MonoBehaviour {
 						// isCar1_Passed stops the barrier and departure firing twice.
 						isCar1_Passed = true;
 					berrierMoveUP(b_axis,angle);
-					StartCoroutine(ienumerator(GameObject.Find("car1")));
+					StartCoroutine(driveAway(GameObject.Find("car1")));
 					collision.gameObject.GetComponent<SniffingCar>().counter = 0;
 					collision.gameObject.GetComponent<SniffingCar>().isAudioPlaying = false;
 					collision.gameObject.GetComponent<SniffingCar>().enabled = false;
@@ -49,7 +49,7 @@ public class moving_car : MonoBehaviour {
 				if(collision.gameObject.GetComponent<SniffingCar>().counter>30.0f && !isCar2_Passed){
 					isCar2_Passed = true;
 					berrierMoveUP(b_axis,angle);
-					StartCoroutine(ienumerator(GameObject.Find("car2")));
+					StartCoroutine(driveAway(GameObject.Find("car2")));
 					collision.gameObject.GetComponent<SniffingCar>().isAudioPlaying = false;
 					collision.gameObject.GetComponent<SniffingCar>().counter = 0;
 					collision.gameObject.GetComponent<SniffingCar>().enabled = false;
@@ -66,15 +66,15 @@ public class moving_car : MonoBehaviour {
 			if(gameObject.name.Equals("car1") && !playOnce1){
 				playOnce1 = true;
 				berrierMoveDown(b_axis);
-				StartCoroutine(ienumerator1(GameObject.Find("car2")));
-				StartCoroutine(ienumerator1(GameObject.Find("car3")));
+				StartCoroutine(moveForward(GameObject.Find("car2")));
+				StartCoroutine(moveForward(GameObject.Find("car3")));
 			}
 			if(gameObject.name.Equals("car2")){
 				if(!playOnce2){
 					playOnce2 = true;
 					berrierMoveDown(b_axis);
-					StartCoroutine(ienumerator1(GameObject.Find("car3")));
-					StartCoroutine(ienumerator(GameObject.Find("car2")));
+					StartCoroutine(moveForward(GameObject.Find("car3")));
+					StartCoroutine(driveAway(GameObject.Find("car2")));
 				}
 				// Runs on every stay frame for car2, even after playOnce2 is set.
 				Destroy(GameObject.Find("b_cube"));
@@ -154,7 +154,7 @@ public class moving_car : MonoBehaviour {
 	/// After 2 seconds moves g1 150 units along axis at speed 10, so about 15 seconds, then
 	/// destroyCar hides it.
 	/// </summary>
-	IEnumerator ienumerator(GameObject g1){
+	IEnumerator driveAway(GameObject g1){
 		Debug.Log ("ienumerator");
 			yield return new WaitForSeconds(2);
 			// destroyCar reads this stored object, so a second departure before the first ends
@@ -179,7 +179,7 @@ public class moving_car : MonoBehaviour {
 	/// <summary>
 	/// Moves g1 15 units forward; the 4-second wait after it delays nothing.
 	/// </summary>
-	IEnumerator ienumerator1(GameObject g1){
+	IEnumerator moveForward(GameObject g1){
 		switch(axis){
 		case "x":
 			iTween.MoveTo(g1, iTween.Hash("x", g1.transform.position.x+15, "easetype", iTween.EaseType.linear));
